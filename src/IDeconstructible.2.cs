@@ -1,0 +1,10 @@
+namespace NETMouse
+{
+    /// <summary>
+    /// Three-value deconstruction, overloaded on generic arity.
+    /// </summary>
+    public interface IDeconstructible<T, T1, T2>
+    {
+        void Deconstruct(out T first, out T1 second, out T2 third);
+    }
+}
