@@ -234,6 +234,16 @@ namespace NETMouse.Extensions
             WriteLine(item);
             return item;
         }
+
+        /// <summary>
+        /// Writes the string and then the delimiter, with no newline, and returns the string.
+        /// </summary>
+        public static string Print(this string item, string delimiter)
+        {
+            Write(item);
+            Write(delimiter);
+            return item;
+        }
         #endregion Print
     }
 }
