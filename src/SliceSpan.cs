@@ -39,8 +39,8 @@ namespace NETMouse
             this.To = to;
             this.Step = step;
             // For example (0, 10, 3) gives 10 / 3 + 1 = 4 items (0, 3, 6, 9); To need not land on
-            // a step. The subtraction is unchecked, so bounds far apart can overflow.
-            Count = Math.Abs(To - From) / Math.Abs(Step) + 1;
+            // a step. The arithmetic is done in long, and a count past int.MaxValue throws.
+            Count = checked((int)(Math.Abs((long)To - From) / Math.Abs((long)Step) + 1));
         }
 
         public bool Equals(SliceSpan other)
