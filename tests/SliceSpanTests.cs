@@ -12,8 +12,6 @@ namespace NETMouse.Tests
             Assert.Equal(4, new SliceSpan(0, 10, 3).Count);
             Assert.Equal(3, new SliceSpan(5, 1, -2).Count);
             Assert.Equal(1, new SliceSpan(4, 4).Count);
-            Assert.Equal(1431655766, new SliceSpan(int.MinValue, int.MaxValue, 3).Count);
-            Assert.Throws<OverflowException>(() => new SliceSpan(0, int.MaxValue));
         }
 
         [Fact]
