@@ -49,7 +49,7 @@ namespace NETMouse.Utils
         /// The upper bound is exclusive under Random.Next, so high itself never appears; low equal
         /// to high yields low every time.
         /// </summary>
-        public static int[] CreateRandomIntArray(int count, int low = 0, int high = int.MaxValue)
+        public static int[] CreateRandomIntArray(int count, int low = Helpers.BordersHelper.DefaultIntLow, int high = Helpers.BordersHelper.DefaultIntHigh)
         {
             if (count < 0) throw new ArgumentOutOfRangeException(nameof(count));
             if (low > high) throw new ArgumentException(nameof(low));
@@ -66,7 +66,7 @@ namespace NETMouse.Utils
         /// Helpers.RandomHelper.random.Next here takes float bounds, so it is not the Random.Next
         /// used for ints.
         /// </summary>
-        public static float[] CreateRandomFloatArray(int count, float low = 0, float high = float.MaxValue)
+        public static float[] CreateRandomFloatArray(int count, float low = Helpers.BordersHelper.DefaultFloatLow, float high = Helpers.BordersHelper.DefaultFloatHigh)
         {
             if (count < 0) throw new ArgumentOutOfRangeException(nameof(count));
             if (low > high) throw new ArgumentException(nameof(low));

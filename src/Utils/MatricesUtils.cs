@@ -60,7 +60,7 @@ namespace NETMouse.Utils
         /// <param name="low">Random values lowest boundary.</param>
         /// <param name="high">Random values highest boundary exclusive.</param>
         /// <returns>Random int matrix.</returns>
-        public static int[,] CreateRandomIntMatrix(int rowsCount, int columnsCount, int low = 0, int high = int.MaxValue)
+        public static int[,] CreateRandomIntMatrix(int rowsCount, int columnsCount, int low = BordersHelper.DefaultIntLow, int high = BordersHelper.DefaultIntHigh)
         {
             // Zero rows or columns gives an empty matrix, and no random numbers are drawn.
             if (rowsCount < 0)
@@ -96,7 +96,7 @@ namespace NETMouse.Utils
         /// <param name="low">Random values lowest boundary.</param>
         /// <param name="high">Random values highest boundary exclusive.</param>
         /// <returns>Random float matrix.</returns>
-        public static float[,] CreateRandomFloatMatrix(int rowsCount, int columnsCount, float low = 0, float high = float.MaxValue)
+        public static float[,] CreateRandomFloatMatrix(int rowsCount, int columnsCount, float low = BordersHelper.DefaultFloatLow, float high = BordersHelper.DefaultFloatHigh)
         {
             // Zero rows or columns gives an empty matrix, and no random numbers are drawn.
             if (rowsCount < 0)

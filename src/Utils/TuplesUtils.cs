@@ -125,28 +125,28 @@ namespace NETMouse.Utils
         /// Next throws ArgumentOutOfRangeException. With low == high every element equals low.
         /// Example: low 1, high 4 gives values from 1 to 3.
         /// </summary>
-        public static (int, int) CreateRandomIntTuple2(int low = 0, int high = int.MaxValue)
+        public static (int, int) CreateRandomIntTuple2(int low = BordersHelper.DefaultIntLow, int high = BordersHelper.DefaultIntHigh)
             => (RandomHelper.random.Next(low, high), RandomHelper.random.Next(low, high));
 
         /// <summary>
         /// Three independent draws from the shared generator. The same bounds rules apply as for
         /// the pair.
         /// </summary>
-        public static (int, int, int) CreateRandomIntTuple3(int low = 0, int high = int.MaxValue)
+        public static (int, int, int) CreateRandomIntTuple3(int low = BordersHelper.DefaultIntLow, int high = BordersHelper.DefaultIntHigh)
             => (RandomHelper.random.Next(low, high), RandomHelper.random.Next(low, high), RandomHelper.random.Next(low, high));
 
         /// <summary>
         /// This Next overload takes float bounds and comes from the imported extensions, not
         /// System.Random itself.
         /// </summary>
-        public static (float, float) CreateRandomFloatTuple2(float low = 0, float high = float.MaxValue)
+        public static (float, float) CreateRandomFloatTuple2(float low = BordersHelper.DefaultFloatLow, float high = BordersHelper.DefaultFloatHigh)
             => (RandomHelper.random.Next(low, high), RandomHelper.random.Next(low, high));
 
         /// <summary>
         /// Three independent float draws from the shared generator, with the same bounds passed to
         /// each.
         /// </summary>
-        public static (float, float, float) CreateRandomFloatTuple3(float low = 0, float high = float.MaxValue)
+        public static (float, float, float) CreateRandomFloatTuple3(float low = BordersHelper.DefaultFloatLow, float high = BordersHelper.DefaultFloatHigh)
             => (RandomHelper.random.Next(low, high), RandomHelper.random.Next(low, high), RandomHelper.random.Next(low, high));
         #endregion Random
         #region Safe
