@@ -98,7 +98,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Creates an array of bool of <paramref name="count"/> items by reading input from user where each bool separated by line break.
         /// </summary>
-        public static bool[] ReadBoolArray(int count, string promptFormat = "item {0}:")
+        public static bool[] ReadBoolArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             // Each item is read with its own prompt, with the item index filling the {0}
             // placeholder; the first invalid entry throws and discards the items read so far.
@@ -115,7 +115,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Creates an array of byte of <paramref name="count"/> items by reading input from user where each byte separated by line break.
         /// </summary>
-        public static byte[] ReadByteArray(int count, string promptFormat = "item {0}:")
+        public static byte[] ReadByteArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -130,7 +130,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Creates an array of sbyte of <paramref name="count"/> items by reading input from user where each sbyte separated by line break.
         /// </summary>
-        public static sbyte[] ReadSByteArray(int count, string promptFormat = "item {0}:")
+        public static sbyte[] ReadSByteArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -145,7 +145,7 @@ namespace NETMouse.Utils
         /// Each char comes from a single key press, not a line, so no Enter is needed between
         /// items.
         /// </summary>
-        public static char[] ReadCharArray(int count, string promptFormat = "item {0}:")
+        public static char[] ReadCharArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -156,7 +156,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static decimal[] ReadDecimalArray(int count, string promptFormat = "item {0}:")
+        public static decimal[] ReadDecimalArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -167,7 +167,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static double[] ReadDoubleArray(int count, string promptFormat = "item {0}:")
+        public static double[] ReadDoubleArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -178,7 +178,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static float[] ReadFloatArray(int count, string promptFormat = "item {0}:")
+        public static float[] ReadFloatArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -189,7 +189,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static int[] ReadIntArray(int count, string promptFormat = "item {0}:")
+        public static int[] ReadIntArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -200,7 +200,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static uint[] ReadUIntArray(int count, string promptFormat = "item {0}:")
+        public static uint[] ReadUIntArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -211,7 +211,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static long[] ReadLongArray(int count, string promptFormat = "item {0}:")
+        public static long[] ReadLongArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -222,7 +222,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static ulong[] ReadULongArray(int count, string promptFormat = "item {0}:")
+        public static ulong[] ReadULongArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -233,7 +233,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static short[] ReadShortArray(int count, string promptFormat = "item {0}:")
+        public static short[] ReadShortArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -244,7 +244,7 @@ namespace NETMouse.Utils
             }
             return result;
         }
-        public static ushort[] ReadUShortArray(int count, string promptFormat = "item {0}:")
+        public static ushort[] ReadUShortArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -258,7 +258,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Creates an array of string of <paramref name="count"/> items by reading input from user where each string separated by line break.
         /// </summary>
-        public static string[] ReadStringArray(int count, string promptFormat = "item {0}:")
+        public static string[] ReadStringArray(int count, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
             if (count < 0)
                 throw new ArgumentOutOfRangeException(nameof(count));
@@ -274,7 +274,7 @@ namespace NETMouse.Utils
         /// These overloads route any read or parse failure to handler instead of throwing, and
         /// throw only when handler is null.
         /// </summary>
-        public static bool[] ReadBoolArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static bool[] ReadBoolArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             // If reading fails, this preallocated array of default values is what the caller gets
@@ -297,7 +297,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static byte[] ReadByteArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static byte[] ReadByteArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             byte[] array = new byte[count];
@@ -316,7 +316,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static sbyte[] ReadSByteArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static sbyte[] ReadSByteArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             sbyte[] array = new sbyte[count];
@@ -335,7 +335,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static decimal[] ReadDecimalArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static decimal[] ReadDecimalArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             decimal[] array = new decimal[count];
@@ -354,7 +354,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static double[] ReadDoubleArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static double[] ReadDoubleArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             double[] array = new double[count];
@@ -373,7 +373,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static float[] ReadFloatArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static float[] ReadFloatArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             float[] array = new float[count];
@@ -392,7 +392,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static int[] ReadIntArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static int[] ReadIntArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             int[] array = new int[count];
@@ -411,7 +411,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static uint[] ReadUIntArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static uint[] ReadUIntArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             uint[] array = new uint[count];
@@ -430,7 +430,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static long[] ReadLongArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static long[] ReadLongArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             long[] array = new long[count];
@@ -449,7 +449,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static ulong[] ReadULongArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static ulong[] ReadULongArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             ulong[] array = new ulong[count];
@@ -468,7 +468,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static short[] ReadShortArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static short[] ReadShortArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             short[] array = new short[count];
@@ -487,7 +487,7 @@ namespace NETMouse.Utils
             return array;
         }
 
-        public static ushort[] ReadUShortArray(int count, ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static ushort[] ReadUShortArray(int count, ExceptionHandler handler, string promptFormat = Helpers.FormatStringsHelper.WithOneIndex)
         {
 
             ushort[] array = new ushort[count];

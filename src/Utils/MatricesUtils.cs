@@ -167,7 +167,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Bool matrix.</returns>
-        public static bool[,] ReadBoolMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static bool[,] ReadBoolMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // These checks run before any prompt is shown, so a bad size never leaves the console
             // half-way through input.
@@ -203,7 +203,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Byte matrix.</returns>
-        public static byte[,] ReadByteMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static byte[,] ReadByteMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -235,7 +235,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>SByte matrix.</returns>
-        public static sbyte[,] ReadSByteMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static sbyte[,] ReadSByteMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -266,7 +266,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Char matrix.</returns>
-        public static char[,] ReadCharMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static char[,] ReadCharMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -298,7 +298,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Decimal matrix.</returns>
-        public static decimal[,] ReadDecimalMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static decimal[,] ReadDecimalMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -329,7 +329,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Double matrix.</returns>
-        public static double[,] ReadDoubleMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static double[,] ReadDoubleMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -361,7 +361,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Float matrix.</returns>
-        public static float[,] ReadFloatMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static float[,] ReadFloatMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -392,7 +392,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Int matrix.</returns>
-        public static int[,] ReadIntMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static int[,] ReadIntMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -424,7 +424,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>UInt matrix.</returns>
-        public static uint[,] ReadUIntMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static uint[,] ReadUIntMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -455,7 +455,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Long matrix.</returns>
-        public static long[,] ReadLongMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static long[,] ReadLongMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -487,7 +487,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>ULong matrix.</returns>
-        public static ulong[,] ReadULongMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static ulong[,] ReadULongMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -518,7 +518,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Short matrix.</returns>
-        public static short[,] ReadShortMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static short[,] ReadShortMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -550,7 +550,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>UShort matrix.</returns>
-        public static ushort[,] ReadUShortMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static ushort[,] ReadUShortMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -581,7 +581,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>String matrix.</returns>
-        public static string[,] ReadStringMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static string[,] ReadStringMatrix(int rowsCount, int columnsCount, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Sizes are validated before the first prompt.
             if (rowsCount < 0)
@@ -615,7 +615,7 @@ namespace NETMouse.Utils
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <param name="columnsCount">Columns count.</param>
         /// <returns>Bool matrix.</returns>
-        public static bool[,] ReadBoolMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static bool[,] ReadBoolMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // This allocation sits outside the try block. A negative size throws here, from array
             // creation, before the handler is ever consulted, so that exception always reaches the
@@ -653,7 +653,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Byte matrix.</returns>
-        public static byte[,] ReadByteMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static byte[,] ReadByteMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. The matrix is also the all-zero fallback returned when a read fails and the
@@ -686,7 +686,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>SByte matrix.</returns>
-        public static sbyte[,] ReadSByteMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static sbyte[,] ReadSByteMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -719,7 +719,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Decimal matrix.</returns>
-        public static decimal[,] ReadDecimalMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static decimal[,] ReadDecimalMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -752,7 +752,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Double matrix.</returns>
-        public static double[,] ReadDoubleMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static double[,] ReadDoubleMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -785,7 +785,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Float matrix.</returns>
-        public static float[,] ReadFloatMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static float[,] ReadFloatMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -818,7 +818,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Int matrix.</returns>
-        public static int[,] ReadIntMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static int[,] ReadIntMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -851,7 +851,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Uint matrix.</returns>
-        public static uint[,] ReadUIntMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static uint[,] ReadUIntMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -884,7 +884,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Long matrix.</returns>
-        public static long[,] ReadLongMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static long[,] ReadLongMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -917,7 +917,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>ULong matrix.</returns>
-        public static ulong[,] ReadULongMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static ulong[,] ReadULongMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -950,7 +950,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>Short matrix.</returns>
-        public static short[,] ReadShortMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static short[,] ReadShortMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.
@@ -983,7 +983,7 @@ namespace NETMouse.Utils
         /// <param name="byRows">The matrix by rows or by columns</param>
         /// <param name="promptFormat">Prompt for each matrix item. Use format arguments: 0 - row, 1 - column.</param>
         /// <returns>UShort matrix.</returns>
-        public static ushort[,] ReadUShortMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = "item ({0}, {1}):")
+        public static ushort[,] ReadUShortMatrix(int rowsCount, int columnsCount, ExceptionHandler handler, bool byRows = true, string promptFormat = FormatStringsHelper.WithTwoIndices)
         {
             // Allocated outside the try block, so a negative size throws here and bypasses the
             // handler. It also serves as the all-zero fallback result.

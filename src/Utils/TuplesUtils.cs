@@ -20,102 +20,102 @@ namespace NETMouse.Utils
         /// shows "value 0:" and then "value 1:". A null format throws ArgumentNullException before
         /// anything is read.
         /// </summary>
-        public static (bool, bool) ReadBoolTuple2(string promptFormat = "item {0}:")
+        public static (bool, bool) ReadBoolTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadBool(string.Format(promptFormat, 0)), BaseTypesUtils.ReadBool(string.Format(promptFormat, 1)));
         /// <summary>
         /// Same order rule: index 0, 1, then 2. An exception from any read discards the values
         /// already entered, because the tuple is only built once all three reads succeed.
         /// </summary>
-        public static (bool, bool, bool) ReadBoolTuple3(string promptFormat = "item {0}:")
+        public static (bool, bool, bool) ReadBoolTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadBool(string.Format(promptFormat, 0)), BaseTypesUtils.ReadBool(string.Format(promptFormat, 1)), BaseTypesUtils.ReadBool(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Range checking and parse errors are left to BaseTypesUtils.ReadByte. This method adds
         /// nothing but prompt formatting and ordering.
         /// </summary>
-        public static (byte, byte) ReadByteTuple2(string promptFormat = "item {0}:")
+        public static (byte, byte) ReadByteTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadByte(string.Format(promptFormat, 0)), BaseTypesUtils.ReadByte(string.Format(promptFormat, 1)));
-        public static (byte, byte, byte) ReadByteTuple3(string promptFormat = "item {0}:")
+        public static (byte, byte, byte) ReadByteTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadByte(string.Format(promptFormat, 0)), BaseTypesUtils.ReadByte(string.Format(promptFormat, 1)), BaseTypesUtils.ReadByte(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Signed counterpart of the byte pair. Prompts are numbered from 0, not 1.
         /// </summary>
-        public static (sbyte, sbyte) ReadSByteTuple2(string promptFormat = "item {0}:")
+        public static (sbyte, sbyte) ReadSByteTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadSByte(string.Format(promptFormat, 0)), BaseTypesUtils.ReadSByte(string.Format(promptFormat, 1)));
-        public static (sbyte, sbyte, sbyte) ReadSByteTuple3(string promptFormat = "item {0}:")
+        public static (sbyte, sbyte, sbyte) ReadSByteTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadSByte(string.Format(promptFormat, 0)), BaseTypesUtils.ReadSByte(string.Format(promptFormat, 1)), BaseTypesUtils.ReadSByte(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Each element comes from its own ReadChar call with its own prompt.
         /// </summary>
-        public static (char, char) ReadCharTuple2(string promptFormat = "item {0}:")
+        public static (char, char) ReadCharTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadChar(string.Format(promptFormat, 0)), BaseTypesUtils.ReadChar(string.Format(promptFormat, 1)));
-        public static (char, char, char) ReadCharTuple3(string promptFormat = "item {0}:")
+        public static (char, char, char) ReadCharTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadChar(string.Format(promptFormat, 0)), BaseTypesUtils.ReadChar(string.Format(promptFormat, 1)), BaseTypesUtils.ReadChar(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Both elements are read with separate prompts, first index 0, then index 1.
         /// </summary>
-        public static (decimal, decimal) ReadDecimalTuple2(string promptFormat = "item {0}:")
+        public static (decimal, decimal) ReadDecimalTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadDecimal(string.Format(promptFormat, 0)), BaseTypesUtils.ReadDecimal(string.Format(promptFormat, 1)));
-        public static (decimal, decimal, decimal) ReadDecimalTuple3(string promptFormat = "item {0}:")
+        public static (decimal, decimal, decimal) ReadDecimalTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadDecimal(string.Format(promptFormat, 0)), BaseTypesUtils.ReadDecimal(string.Format(promptFormat, 1)), BaseTypesUtils.ReadDecimal(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Like the other numeric pairs, any input failure propagates to the caller. The safe
         /// overload below catches it.
         /// </summary>
-        public static (double, double) ReadDoubleTuple2(string promptFormat = "item {0}:")
+        public static (double, double) ReadDoubleTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadDouble(string.Format(promptFormat, 0)), BaseTypesUtils.ReadDouble(string.Format(promptFormat, 1)));
-        public static (double, double, double) ReadDoubleTuple3(string promptFormat = "item {0}:")
+        public static (double, double, double) ReadDoubleTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadDouble(string.Format(promptFormat, 0)), BaseTypesUtils.ReadDouble(string.Format(promptFormat, 1)), BaseTypesUtils.ReadDouble(string.Format(promptFormat, 2)));
 
-        public static (float, float) ReadFloatTuple2(string promptFormat = "item {0}:")
+        public static (float, float) ReadFloatTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadFloat(string.Format(promptFormat, 0)), BaseTypesUtils.ReadFloat(string.Format(promptFormat, 1)));
-        public static (float, float, float) ReadFloatTuple3(string promptFormat = "item {0}:")
+        public static (float, float, float) ReadFloatTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadFloat(string.Format(promptFormat, 0)), BaseTypesUtils.ReadFloat(string.Format(promptFormat, 1)), BaseTypesUtils.ReadFloat(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Two ints read in prompt order 0 and 1. Use the ExceptionHandler overload to avoid
         /// exceptions from bad input.
         /// </summary>
-        public static (int, int) ReadIntTuple2(string promptFormat = "item {0}:")
+        public static (int, int) ReadIntTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadInt(string.Format(promptFormat, 0)), BaseTypesUtils.ReadInt(string.Format(promptFormat, 1)));
-        public static (int, int, int) ReadIntTuple3(string promptFormat = "item {0}:")
+        public static (int, int, int) ReadIntTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadInt(string.Format(promptFormat, 0)), BaseTypesUtils.ReadInt(string.Format(promptFormat, 1)), BaseTypesUtils.ReadInt(string.Format(promptFormat, 2)));
 
-        public static (uint, uint) ReadUIntTuple2(string promptFormat = "item {0}:")
+        public static (uint, uint) ReadUIntTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadUInt(string.Format(promptFormat, 0)), BaseTypesUtils.ReadUInt(string.Format(promptFormat, 1)));
-        public static (uint, uint, uint) ReadUIntTuple3(string promptFormat = "item {0}:")
+        public static (uint, uint, uint) ReadUIntTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadUInt(string.Format(promptFormat, 0)), BaseTypesUtils.ReadUInt(string.Format(promptFormat, 1)), BaseTypesUtils.ReadUInt(string.Format(promptFormat, 2)));
 
-        public static (long, long) ReadLongTuple2(string promptFormat = "item {0}:")
+        public static (long, long) ReadLongTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadLong(string.Format(promptFormat, 0)), BaseTypesUtils.ReadLong(string.Format(promptFormat, 1)));
-        public static (long, long, long) ReadLongTuple3(string promptFormat = "item {0}:")
+        public static (long, long, long) ReadLongTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadLong(string.Format(promptFormat, 0)), BaseTypesUtils.ReadLong(string.Format(promptFormat, 1)), BaseTypesUtils.ReadLong(string.Format(promptFormat, 2)));
 
-        public static (ulong, ulong) ReadULongTuple2(string promptFormat = "item {0}:")
+        public static (ulong, ulong) ReadULongTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadULong(string.Format(promptFormat, 0)), BaseTypesUtils.ReadULong(string.Format(promptFormat, 1)));
-        public static (ulong, ulong, ulong) ReadULongTuple3(string promptFormat = "item {0}:")
+        public static (ulong, ulong, ulong) ReadULongTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadULong(string.Format(promptFormat, 0)), BaseTypesUtils.ReadULong(string.Format(promptFormat, 1)), BaseTypesUtils.ReadULong(string.Format(promptFormat, 2)));
 
-        public static (short, short) ReadShortTuple2(string promptFormat = "item {0}:")
+        public static (short, short) ReadShortTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadShort(string.Format(promptFormat, 0)), BaseTypesUtils.ReadShort(string.Format(promptFormat, 1)));
-        public static (short, short, short) ReadShortTuple3(string promptFormat = "item {0}:")
+        public static (short, short, short) ReadShortTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadShort(string.Format(promptFormat, 0)), BaseTypesUtils.ReadShort(string.Format(promptFormat, 1)), BaseTypesUtils.ReadShort(string.Format(promptFormat, 2)));
 
-        public static (ushort, ushort) ReadUShortTuple2(string promptFormat = "item {0}:")
+        public static (ushort, ushort) ReadUShortTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadUShort(string.Format(promptFormat, 0)), BaseTypesUtils.ReadUShort(string.Format(promptFormat, 1)));
-        public static (ushort, ushort, ushort) ReadUShortTuple3(string promptFormat = "item {0}:")
+        public static (ushort, ushort, ushort) ReadUShortTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadUShort(string.Format(promptFormat, 0)), BaseTypesUtils.ReadUShort(string.Format(promptFormat, 1)), BaseTypesUtils.ReadUShort(string.Format(promptFormat, 2)));
 
         /// <summary>
         /// Strings are returned as ReadString gives them. No trimming or validation happens here.
         /// </summary>
-        public static (string, string) ReadStringTuple2(string promptFormat = "item {0}:")
+        public static (string, string) ReadStringTuple2(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadString(string.Format(promptFormat, 0)), BaseTypesUtils.ReadString(string.Format(promptFormat, 1)));
-        public static (string, string, string) ReadStringTuple3(string promptFormat = "item {0}:")
+        public static (string, string, string) ReadStringTuple3(string promptFormat = FormatStringsHelper.WithOneIndex)
             => (BaseTypesUtils.ReadString(string.Format(promptFormat, 0)), BaseTypesUtils.ReadString(string.Format(promptFormat, 1)), BaseTypesUtils.ReadString(string.Format(promptFormat, 2)));
         #endregion Read2
         #region Random
@@ -156,7 +156,7 @@ namespace NETMouse.Utils
         /// the default tuple is returned. With a null handler, the original exception is rethrown
         /// with its stack trace intact.
         /// </summary>
-        public static (bool, bool) ReadBoolTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (bool, bool) ReadBoolTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             // Starts as (false, false) so a failed read returns that value. Callers cannot tell it
             // apart from a genuine pair of false inputs.
@@ -181,7 +181,7 @@ namespace NETMouse.Utils
         /// Same contract as the pair: handler gets the exception, and the result is (false, false,
         /// false) on failure.
         /// </summary>
-        public static (bool, bool, bool) ReadBoolTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (bool, bool, bool) ReadBoolTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((bool, bool, bool));
             try
@@ -201,7 +201,7 @@ namespace NETMouse.Utils
         /// On failure with a handler, the result is (0, 0). Zero is also valid input, so a handler
         /// must record the failure itself if it needs to be distinguished.
         /// </summary>
-        public static (byte, byte) ReadByteTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (byte, byte) ReadByteTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             // Default tuple (0, 0) is the fallback result.
             var buf = default((byte, byte));
@@ -220,7 +220,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Failure with a handler yields (0, 0, 0).
         /// </summary>
-        public static (byte, byte, byte) ReadByteTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (byte, byte, byte) ReadByteTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((byte, byte, byte));
             try
@@ -239,7 +239,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Same wrapper pattern. The fallback is (0, 0) for sbyte.
         /// </summary>
-        public static (sbyte, sbyte) ReadSByteTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (sbyte, sbyte) ReadSByteTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((sbyte, sbyte));
             try
@@ -254,7 +254,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (sbyte, sbyte, sbyte) ReadSByteTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (sbyte, sbyte, sbyte) ReadSByteTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((sbyte, sbyte, sbyte));
             try
@@ -273,7 +273,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0m, 0m).
         /// </summary>
-        public static (decimal, decimal) ReadDecimalTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (decimal, decimal) ReadDecimalTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((decimal, decimal));
             try
@@ -288,7 +288,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (decimal, decimal, decimal) ReadDecimalTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (decimal, decimal, decimal) ReadDecimalTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((decimal, decimal, decimal));
             try
@@ -307,7 +307,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0.0, 0.0).
         /// </summary>
-        public static (double, double) ReadDoubleTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (double, double) ReadDoubleTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((double, double));
             try
@@ -322,7 +322,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (double, double, double) ReadDoubleTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (double, double, double) ReadDoubleTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((double, double, double));
             try
@@ -341,7 +341,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0f, 0f).
         /// </summary>
-        public static (float, float) ReadFloatTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (float, float) ReadFloatTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((float, float));
             try
@@ -356,7 +356,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (float, float, float) ReadFloatTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (float, float, float) ReadFloatTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((float, float, float));
             try
@@ -375,7 +375,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0, 0). A null handler rethrows.
         /// </summary>
-        public static (int, int) ReadIntTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (int, int) ReadIntTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((int, int));
             try
@@ -390,7 +390,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (int, int, int) ReadIntTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (int, int, int) ReadIntTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((int, int, int));
             try
@@ -409,7 +409,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0u, 0u).
         /// </summary>
-        public static (uint, uint) ReadUIntTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (uint, uint) ReadUIntTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((uint, uint));
             try
@@ -424,7 +424,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (uint, uint, uint) ReadUIntTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (uint, uint, uint) ReadUIntTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((uint, uint, uint));
             try
@@ -443,7 +443,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0L, 0L).
         /// </summary>
-        public static (long, long) ReadLongTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (long, long) ReadLongTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((long, long));
             try
@@ -458,7 +458,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (long, long, long) ReadLongTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (long, long, long) ReadLongTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((long, long, long));
             try
@@ -477,7 +477,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0UL, 0UL).
         /// </summary>
-        public static (ulong, ulong) ReadULongTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (ulong, ulong) ReadULongTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((ulong, ulong));
             try
@@ -492,7 +492,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (ulong, ulong, ulong) ReadULongTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (ulong, ulong, ulong) ReadULongTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((ulong, ulong, ulong));
             try
@@ -511,7 +511,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0, 0) as shorts.
         /// </summary>
-        public static (short, short) ReadShortTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (short, short) ReadShortTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((short, short));
             try
@@ -526,7 +526,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (short, short, short) ReadShortTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (short, short, short) ReadShortTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((short, short, short));
             try
@@ -545,7 +545,7 @@ namespace NETMouse.Utils
         /// <summary>
         /// Fallback on a handled failure is (0, 0) as ushorts.
         /// </summary>
-        public static (ushort, ushort) ReadUShortTuple2(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (ushort, ushort) ReadUShortTuple2(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((ushort, ushort));
             try
@@ -560,7 +560,7 @@ namespace NETMouse.Utils
             }
             return buf;
         }
-        public static (ushort, ushort, ushort) ReadUShortTuple3(ExceptionHandler handler, string promptFormat = "item {0}:")
+        public static (ushort, ushort, ushort) ReadUShortTuple3(ExceptionHandler handler, string promptFormat = FormatStringsHelper.WithOneIndex)
         {
             var buf = default((ushort, ushort, ushort));
             try
